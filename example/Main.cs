@@ -1,5 +1,4 @@
-// The engine's part: makes the script with its two panels, starts it, and presses a button when asked.
-using System;
+// Does the engine's part: starts the script, then presses a button when asked.
 using System.Reflection;
 using UnityEngine;
 

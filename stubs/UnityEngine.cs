@@ -1,10 +1,6 @@
-// Stands in for the Unity engine: only what src/add_baner.cs calls, doing its work outside Unity.
-using System;
+// Stands in for the Unity engine: only what src/add_baner.cs calls.
 using System.Collections;
 using System.Globalization;
-using System.IO;
-using System.Net.Http;
-using System.Threading;
 
 namespace UnityEngine.UI { }
 
@@ -12,7 +8,7 @@ namespace UnityEngine
 {
 	public class GameObject
 	{
-		public bool activeSelf { get; private set; }
+		public bool activeSelf;
 		public void SetActive(bool value) => activeSelf = value;
 	}
 
@@ -26,11 +22,11 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { Thread.Sleep((int)(seconds * 1000)); }
 	}
 
-	// GETs the url at once; the body's length counts whatever the status, and nothing answering leaves 0.
+	// GETs at once: the length of any body that comes back, 0 when nothing answers.
 	public class WWW
 	{
-		public bool isDone { get; private set; }
-		public int bytesDownloaded { get; private set; }
+		public bool isDone;
+		public int bytesDownloaded;
 		public WWW(string url)
 		{
 			try { bytesDownloaded = new HttpClient().GetAsync(url).Result.Content.ReadAsByteArrayAsync().Result.Length; }
@@ -39,7 +35,7 @@ namespace UnityEngine
 		}
 	}
 
-	// One file per key under PlayerPrefs/ in the working directory; an unset key reads 0.
+	// One file a key under PlayerPrefs/; an unset key reads 0.
 	public static class PlayerPrefs
 	{
 		public static int GetInt(string key) => File.Exists("PlayerPrefs/" + key) ? int.Parse(File.ReadAllText("PlayerPrefs/" + key)) : 0;
