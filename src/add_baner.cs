@@ -24,7 +24,6 @@ public class add_baner : MonoBehaviour {
 		if (temp_close > 0) {
 			temp_close--;
 			PlayerPrefs.SetInt ("temp_close", temp_close);
-			temp_close = PlayerPrefs.GetInt ("temp_close");
 
 		}
 
