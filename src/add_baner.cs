@@ -55,7 +55,7 @@ public class add_baner : MonoBehaviour {
 
 					// Any other language gets banner 2 first, then banner 1 once 2 is visited;
 					// Russian only ever gets banner 1.
-					if (Application.systemLanguage.ToString () != "Russian") 
+					if (Application.systemLanguage != SystemLanguage.Russian) 
 					{
 						if (active_game_baner_2 == 0)
 						{
